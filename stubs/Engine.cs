@@ -56,8 +56,8 @@ namespace UnityEngine {
 		public static void Press (KeyCode key) { keys.Add(key); }
 
 		/// <summary>One frame of the given seconds: Start, Update, coroutines, timed destroys, then a
-		/// requested scene load.</summary>
-		public static void Frame (float seconds) {
+		/// requested scene load. True when it loaded a scene.</summary>
+		public static bool Frame (float seconds) {
 			frameCount++;
 			Time.deltaTime = seconds * Time.timeScale;
 			now += Time.deltaTime;
@@ -77,7 +77,9 @@ namespace UnityEngine {
 				Remove(d.Key);
 			}
 			keys.Clear();
-			if (pending.HasValue) Load(pending.Value);
+			if (!pending.HasValue) return false;
+			Load(pending.Value);
+			return true;
 		}
 
 		static bool Runs (Component c) {
