@@ -223,7 +223,7 @@ public class GameManagerS : MonoBehaviour {
         }
 		else if (PlayerPrefs.GetInt("Levelup") == 2)
         {
-            if (EnemyCounter == 7)
+            if (EnemyCounter == 8)
             {
                  EnemyCounter = 0;
                 PlayerPrefSet();
@@ -232,7 +232,7 @@ public class GameManagerS : MonoBehaviour {
         }
 		else if (PlayerPrefs.GetInt("Levelup") == 3)
         {
-            if (EnemyCounter == 7)
+            if (EnemyCounter == 9)
             {
                  EnemyCounter = 0;
                 PlayerPrefSet();
@@ -241,7 +241,7 @@ public class GameManagerS : MonoBehaviour {
         }
 		else if (PlayerPrefs.GetInt("Levelup") == 4)
         {
-            if (EnemyCounter == 10)
+            if (EnemyCounter == 11)
             {
                  EnemyCounter = 0;
                 PlayerPrefSet();
@@ -250,7 +250,7 @@ public class GameManagerS : MonoBehaviour {
         }
 		else if (PlayerPrefs.GetInt("Levelup") == 5)
         {
-            if (EnemyCounter == 10)
+            if (EnemyCounter == 11)
             {
                  EnemyCounter = 0;
                 PlayerPrefSet();
@@ -259,7 +259,7 @@ public class GameManagerS : MonoBehaviour {
         }
 		else if (PlayerPrefs.GetInt("Levelup") == 6)
         {
-            if (EnemyCounter == 10)
+            if (EnemyCounter == 14)
             {
                  EnemyCounter = 0;
                 PlayerPrefSet();
@@ -268,7 +268,7 @@ public class GameManagerS : MonoBehaviour {
         }
 		else if (PlayerPrefs.GetInt("Levelup") == 7)
         {
-            if (EnemyCounter == 10)
+            if (EnemyCounter == 13)
             {
                  EnemyCounter = 0;
                 PlayerPrefSet();

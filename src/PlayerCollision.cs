@@ -10,9 +10,10 @@ public class PlayerCollision : MonoBehaviour {
 		this.transform.position = localpos;
 	}
 	void OnTriggerEnter(Collider collisionInfo){
-		// Any trigger enables the button. OnTriggerExit does nothing, so it stays enabled.
+		// Any trigger enables the button, and leaving it disables the button again.
 		btn_switch_player.enabled=true;
 	}
 	void OnTriggerExit(Collider collisionInfo){
+		btn_switch_player.enabled=false;
 	}
 }

@@ -117,9 +117,9 @@ public class UIController : MonoBehaviour {
 		} else if(GameObject.Find ("LevelUp")) {
 			Debug.Log ("Level complete");
 			if (btnName == "Next") {
-				// At stage 9 this returns to scene 0. Otherwise it advances "Levelup" and reloads
-				// scene 3, which reads it.
-				if(PlayerPrefs.GetInt("Levelup")==9)
+				// After the last stage, 15, this returns to scene 0. Otherwise it advances "Levelup"
+				// and reloads scene 3, which reads it.
+				if(PlayerPrefs.GetInt("Levelup")==15)
 				{	Application.LoadLevel(0);	}
 				else {
 					GameObject.Find ("GameManager").SendMessage ("UnLoadMenu", 3);
@@ -156,10 +156,9 @@ public class UIController : MonoBehaviour {
 		}
 	}
 	public void ToggleMusic(){
-		// Switching on only stores the flag. Playback restarts through ToggleSound or the next
-		// Awake.
 		if(Tmusic.isOn){
 			PlayerPrefs.SetInt ("sound", 1);
+			Musix.Play();
 		}
 		else{
 			PlayerPrefs.SetInt ("sound", 0);
