@@ -91,7 +91,7 @@ public static class Scenes {
 		var hint = Make("Hint");
 		gm.objectiveText = Make<Text>("Objective", hint);
 		gm.PlayerPoints = new GameObject[8];
-		for (int i = 0; i < 8; i++) gm.PlayerPoints[i] = Make("SpawnPoint" + i, null, 2 * i, ground, 0);
+		for (int i = 0; i < 8; i++) gm.PlayerPoints[i] = Make("SpawnPoint" + i, null, 2 * i, 0, 0);
 		gm.blood_prefab = Engine.Prefab("Blood");
 
 		var stages = Make<GameStart>("GameStart");
