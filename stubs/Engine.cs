@@ -37,7 +37,11 @@ namespace UnityEngine {
 		}
 
 		internal static string NameOf (int index) { return names.TryGetValue(index, out var name) ? name : ""; }
-		internal static int IndexOf (string name) { return names.FirstOrDefault(n => n.Value == name, new KeyValuePair<int, string>(-1, name)).Key; }
+		internal static int IndexOf (string name) {
+			foreach (var n in names)
+				if (n.Value == name) return n.Key;
+			return -1;
+		}
 
 		/// <summary>Starts the game as the engine does: at normal speed, with scene 0 loaded.</summary>
 		public static void Begin () {

@@ -11,7 +11,7 @@ using Xunit;
 /// Each test starts the game as the start does, from cleared PlayerPrefs in a file of its own, and
 /// plays it through the start's own scenes and commands.
 /// </summary>
-public class GameTests {
+public class GameTests : IDisposable {
 	readonly StringWriter output = new StringWriter();
 
 	public GameTests () {
@@ -19,6 +19,8 @@ public class GameTests {
 		Console.SetOut(output);
 		Program.Start();
 	}
+
+	public void Dispose () { File.Delete(PlayerPrefs.path); }
 
 	static void Run (params string[] commands) {
 		foreach (var command in commands) Program.Run(command);
