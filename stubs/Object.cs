@@ -72,7 +72,6 @@ namespace UnityEngine {
 			Engine.scene.Add(this);
 		}
 
-		public bool activeSelf => active;
 		public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public AudioSource audio => GetComponent<AudioSource>();
 
