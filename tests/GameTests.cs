@@ -272,11 +272,15 @@ public class GameTests : IDisposable {
 	[Fact]
 	public void ALevelCompletesAtItsOwnTargetAndUnlocksNothingUnlessTwoBelowLevel () {
 		Play(2);
-		Run("send GameManager EnemyCount 7", "wait 3.1");
-		Assert.False(Active("LevelUp"));
-		Run("send GameManager EnemyCount 1", "wait 3.1");
-		Assert.True(Active("LevelUp"));
-		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
+		for (int level = 2; level <= 7; level++) {
+			int target = int.Parse(Manager.Total_Enemy.text);
+			Run("send GameManager EnemyCount " + (target - 1), "wait 3.1");
+			Assert.False(Active("LevelUp"));
+			Run("send GameManager EnemyCount 1", "wait 3.1");
+			Assert.True(Active("LevelUp"));
+			Assert.Equal(3, PlayerPrefs.GetInt("Level"));
+			Run("click Next", "wait 9");
+		}
 	}
 
 	[Fact]
