@@ -58,8 +58,6 @@ public class PlayerAI : MonoBehaviour {
 		targetobj = currentPoint.transform;	
 		
 		
-		Vector3 m_EulerAngleVelocity = Vector3.zero;
-		
 		Hint.SetActive (true);
 		is_off = false;
 	}
